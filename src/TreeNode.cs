@@ -30,18 +30,22 @@ namespace CS471Proj2
             }
 
             /// <summary>
-            /// Detaches the item from its old parent first, so a node is never listed under two
-            /// parents. Dictionary.Add throws if a sibling already has this ID.
+            /// Detaches the item from its old parent, so a node is never listed under two parents.
+            /// Dictionary.Add throws if a sibling already has this ID, and it runs before the
+            /// detach, so the item then stays where it was.
             /// </summary>
             public void Add(TreeNode item)
             {
-                if (item.Parent != null)
+                if (item.Parent != this)
                 {
-                    item.Parent._children.Remove(item.ID);
+                    _children.Add(item.ID, item);
+                    if (item.Parent != null)
+                    {
+                        item.Parent._children.Remove(item.ID);
+                    }
                 }
 
                 item.Parent = this;
-                _children.Add(item.ID, item);
             }
 
             public int Count
