@@ -91,7 +91,7 @@ namespace CS471Proj2
         private void addFileButton_Click(object sender, EventArgs e)
         {
             //counter variables that are needed for iterative search
-            int fileEight = 2, fileNine = 0;
+            int depth = 2, siblingIndex = 0;
             bool valid = true;
 
             //parse the filename box and check it
@@ -119,9 +119,9 @@ namespace CS471Proj2
                 if (ANull > BNull && ANull > CNull)
                 {
                     curr = a;
-                    // Walk: fileEight and fileNine build the next ID to look for. From root "10"
+                    // Walk: depth and siblingIndex build the next ID to look for. From root "10"
                     // the walk steps to "20" and the counters become 3 and 1. "31" is absent, so
-                    // it returns to the root with fileNine = 20 % 10 + 1 = 1 and fileEight = 2,
+                    // it returns to the root with siblingIndex = 20 % 10 + 1 = 1 and depth = 2,
                     // which gives "21". This repeats until "25" is absent and curr becomes null.
                     while (curr != null)
                     {
@@ -140,28 +140,28 @@ namespace CS471Proj2
                             curr = null;
 
                         }
-                        if (curr != null && curr.GetChild(fileEight + "" + fileNine) != null)
+                        if (curr != null && curr.GetChild(depth + "" + siblingIndex) != null)
                         {
                             //go to the child node if it exists
-                            curr = curr.GetChild(fileEight + "" + fileNine);
-                            fileEight++;
-                            fileNine++;
+                            curr = curr.GetChild(depth + "" + siblingIndex);
+                            depth++;
+                            siblingIndex++;
                         }
                         else if (curr != null)
                         {
                             //go to the parent node if there is no child
-                            fileNine = int.Parse(curr.ID);
+                            siblingIndex = int.Parse(curr.ID);
                             // The last digit of the ID is the sibling index, so adding 1 names the
                             // next sibling.
-                            fileNine %= 10;
+                            siblingIndex %= 10;
                             curr = curr.Parent;
-                            fileEight--;
-                            fileNine++;
+                            depth--;
+                            siblingIndex++;
                             //if a sibling exists, go to it, and search it
-                            if (curr.GetChild(fileEight + "" + fileNine) != null)
+                            if (curr.GetChild(depth + "" + siblingIndex) != null)
                             {
-                                curr = curr.GetChild(fileEight + "" + fileNine);
-                                fileEight++;
+                                curr = curr.GetChild(depth + "" + siblingIndex);
+                                depth++;
                             }
                             else
                             {
@@ -192,26 +192,26 @@ namespace CS471Proj2
                             curr = null;
 
                         }
-                        if (curr != null && curr.GetChild(fileEight + "" + fileNine) != null)
+                        if (curr != null && curr.GetChild(depth + "" + siblingIndex) != null)
                         {
                             //go to the child node if it exists
-                            curr = curr.GetChild(fileEight + "" + fileNine);
-                            fileEight++;
-                            fileNine++;
+                            curr = curr.GetChild(depth + "" + siblingIndex);
+                            depth++;
+                            siblingIndex++;
                         }
                         else if (curr != null)
                         {
                             //go to the parent node if there is no child
-                            fileNine = int.Parse(curr.ID);
-                            fileNine %= 10;
+                            siblingIndex = int.Parse(curr.ID);
+                            siblingIndex %= 10;
                             curr = curr.Parent;
-                            fileEight--;
-                            fileNine++;
+                            depth--;
+                            siblingIndex++;
                             //if a sibling exists, go to it, and search it
-                            if (curr.GetChild(fileEight + "" + fileNine) != null)
+                            if (curr.GetChild(depth + "" + siblingIndex) != null)
                             {
-                                curr = curr.GetChild(fileEight + "" + fileNine);
-                                fileEight++;
+                                curr = curr.GetChild(depth + "" + siblingIndex);
+                                depth++;
                             }
                             else
                             {
@@ -241,26 +241,26 @@ namespace CS471Proj2
                             curr = null;
 
                         }
-                        if (curr != null && curr.GetChild(fileEight + "" + fileNine) != null)
+                        if (curr != null && curr.GetChild(depth + "" + siblingIndex) != null)
                         {
                             //go to the child node if it exists
-                            curr = curr.GetChild(fileEight + "" + fileNine);
-                            fileEight++;
-                            fileNine++;
+                            curr = curr.GetChild(depth + "" + siblingIndex);
+                            depth++;
+                            siblingIndex++;
                         }
                         else if (curr != null)
                         {
                             //go to the parent node if there is no child
-                            fileNine = int.Parse(curr.ID);
-                            fileNine %= 10;
+                            siblingIndex = int.Parse(curr.ID);
+                            siblingIndex %= 10;
                             curr = curr.Parent;
-                            fileEight--;
-                            fileNine++;
+                            depth--;
+                            siblingIndex++;
                             //if a sibling exists, go to it, and search it
-                            if (curr != null && curr.GetChild(fileEight + "" + fileNine) != null)
+                            if (curr != null && curr.GetChild(depth + "" + siblingIndex) != null)
                             {
-                                curr = curr.GetChild(fileEight + "" + fileNine);
-                                fileEight++;
+                                curr = curr.GetChild(depth + "" + siblingIndex);
+                                depth++;
                             }
                             else
                             {
@@ -281,9 +281,9 @@ namespace CS471Proj2
         public void draw()
         {
             //counter variable that is needed for iterative search
-            int fileEight = 2;
+            int depth = 2;
             curr = a;
-            int fileNine = 0;
+            int siblingIndex = 0;
             // Recounted from the tree on every draw. The first totalFileCount entries of VNodeList
             // list the files of blocks a, b and c in walk order.
             totalFileCount = 0;
@@ -300,26 +300,26 @@ namespace CS471Proj2
                     VNodeList[totalFileCount] = curr.iNode;
                     totalFileCount++;
                 }
-                if (curr.GetChild(fileEight + "" + fileNine) != null)
+                if (curr.GetChild(depth + "" + siblingIndex) != null)
                 {
                     //go to the child node if it exists
-                    curr = curr.GetChild(fileEight + "" + fileNine);
-                    fileEight++;
-                    fileNine++;
+                    curr = curr.GetChild(depth + "" + siblingIndex);
+                    depth++;
+                    siblingIndex++;
                 }
                 else
                 {
                     //go to the parent node if there is no child
-                    fileNine = int.Parse(curr.ID);
-                    fileNine %= 10;
+                    siblingIndex = int.Parse(curr.ID);
+                    siblingIndex %= 10;
                     curr = curr.Parent;
-                    fileEight--;
-                    fileNine++;
+                    depth--;
+                    siblingIndex++;
                     //if a sibling exists, go to it, and search it
-                    if (curr.GetChild(fileEight + "" + fileNine) != null)
+                    if (curr.GetChild(depth + "" + siblingIndex) != null)
                     {
-                        curr = curr.GetChild(fileEight + "" + fileNine);
-                        fileEight++;
+                        curr = curr.GetChild(depth + "" + siblingIndex);
+                        depth++;
                     }
                     else
                     {
@@ -332,8 +332,8 @@ namespace CS471Proj2
             curr = b;
             // The counters are reset for each block, because each walk starts again from its own
             // root.
-            fileEight = 2;
-            fileNine = 0;
+            depth = 2;
+            siblingIndex = 0;
             while (curr != null)
             {
                 //if you have reached a node with more than 1 digit, and has data
@@ -344,26 +344,26 @@ namespace CS471Proj2
                     VNodeList[totalFileCount] = curr.iNode;
                     totalFileCount++;
                 }
-                if (curr.GetChild(fileEight + "" + fileNine) != null)
+                if (curr.GetChild(depth + "" + siblingIndex) != null)
                 {
                     //go to the child node if it exists
-                    curr = curr.GetChild(fileEight + "" + fileNine);
-                    fileEight++;
-                    fileNine++;
+                    curr = curr.GetChild(depth + "" + siblingIndex);
+                    depth++;
+                    siblingIndex++;
                 }
                 else
                 {
                     //go to the parent node if there is no child
-                    fileNine = int.Parse(curr.ID);
-                    fileNine %= 10;
+                    siblingIndex = int.Parse(curr.ID);
+                    siblingIndex %= 10;
                     curr = curr.Parent;
-                    fileEight--;
-                    fileNine++;
+                    depth--;
+                    siblingIndex++;
                     //if a sibling exists, go to it, and search it
-                    if (curr.GetChild(fileEight + "" + fileNine) != null)
+                    if (curr.GetChild(depth + "" + siblingIndex) != null)
                     {
-                        curr = curr.GetChild(fileEight + "" + fileNine);
-                        fileEight++;
+                        curr = curr.GetChild(depth + "" + siblingIndex);
+                        depth++;
                     }
                     else
                     {
@@ -375,8 +375,8 @@ namespace CS471Proj2
             }
             //draw all the vnodes in block C
             curr = c;
-            fileEight = 2;
-            fileNine = 0;
+            depth = 2;
+            siblingIndex = 0;
             while (curr != null)
             {
                 //if you have reached a node with more than 1 digit, and has data
@@ -387,26 +387,26 @@ namespace CS471Proj2
                     VNodeList[totalFileCount] = curr.iNode;
                     totalFileCount++;
                 }
-                if (curr.GetChild(fileEight + "" + fileNine) != null)
+                if (curr.GetChild(depth + "" + siblingIndex) != null)
                 {
                     //go to the child node if it exists
-                    curr = curr.GetChild(fileEight + "" + fileNine);
-                    fileEight++;
-                    fileNine++;
+                    curr = curr.GetChild(depth + "" + siblingIndex);
+                    depth++;
+                    siblingIndex++;
                 }
                 else
                 {
                     //go to the parent node if there is no child
-                    fileNine = int.Parse(curr.ID);
-                    fileNine %= 10;
+                    siblingIndex = int.Parse(curr.ID);
+                    siblingIndex %= 10;
                     curr = curr.Parent;
-                    fileEight--;
-                    fileNine++;
+                    depth--;
+                    siblingIndex++;
                     //if a sibling exists, go to it, and search it
-                    if (curr.GetChild(fileEight + "" + fileNine) != null)
+                    if (curr.GetChild(depth + "" + siblingIndex) != null)
                     {
-                        curr = curr.GetChild(fileEight + "" + fileNine);
-                        fileEight++;
+                        curr = curr.GetChild(depth + "" + siblingIndex);
+                        depth++;
                     }
                     else
                     {
@@ -481,8 +481,8 @@ namespace CS471Proj2
                 }
                 // These are fresh walk counters. Only one of the three block searches below runs,
                 // since data[0] is a single letter.
-                int fileEight = 2;
-                int fileNine = 0;
+                int depth = 2;
+                int siblingIndex = 0;
 
                 //iterative search for the block A calls
                 if (remove.data[0] == 'a')
@@ -492,12 +492,12 @@ namespace CS471Proj2
                     {
                         // Unlike add, the slot test runs right after each step to a child or
                         // sibling, so the root itself is never matched.
-                        if (curr.GetChild(fileEight + "" + fileNine) != null)
+                        if (curr.GetChild(depth + "" + siblingIndex) != null)
                         {
                             //go to the child node if it exists
-                            curr = curr.GetChild(fileEight + "" + fileNine);
-                            fileEight++;
-                            fileNine++;
+                            curr = curr.GetChild(depth + "" + siblingIndex);
+                            depth++;
+                            siblingIndex++;
                             //removing data if the file is found
                             if (curr.iNode != null && curr.iNode.name == remove.name && curr.iNode.extension == remove.extension)
                             {
@@ -513,16 +513,16 @@ namespace CS471Proj2
                         else
                         {
                             //go to the parent node if there is no child
-                            fileNine = int.Parse(curr.ID);
-                            fileNine %= 10;
+                            siblingIndex = int.Parse(curr.ID);
+                            siblingIndex %= 10;
                             curr = curr.Parent;
-                            fileEight--;
-                            fileNine++;
+                            depth--;
+                            siblingIndex++;
                             //if a sibling exists, go to it, and search it
-                            if (curr.GetChild(fileEight + "" + fileNine) != null)
+                            if (curr.GetChild(depth + "" + siblingIndex) != null)
                             {
-                                curr = curr.GetChild(fileEight + "" + fileNine);
-                                fileEight++;
+                                curr = curr.GetChild(depth + "" + siblingIndex);
+                                depth++;
                                 if (curr.iNode != null && curr.iNode.name == remove.name && curr.iNode.extension == remove.extension)
                                 {
                                     //clear out the data
@@ -547,12 +547,12 @@ namespace CS471Proj2
                     curr = b;
                     while (curr != null)
                     {
-                        if (curr.GetChild(fileEight + "" + fileNine) != null)
+                        if (curr.GetChild(depth + "" + siblingIndex) != null)
                         {
                             //go to the child node if it exists
-                            curr = curr.GetChild(fileEight + "" + fileNine);
-                            fileEight++;
-                            fileNine++;
+                            curr = curr.GetChild(depth + "" + siblingIndex);
+                            depth++;
+                            siblingIndex++;
                             //removing data if the file is found
                             if (curr.iNode != null && curr.iNode.name == remove.name && curr.iNode.extension == remove.extension)
                             {
@@ -566,16 +566,16 @@ namespace CS471Proj2
                         else
                         {
                             //go to the parent node if there is no child
-                            fileNine = int.Parse(curr.ID);
-                            fileNine %= 10;
+                            siblingIndex = int.Parse(curr.ID);
+                            siblingIndex %= 10;
                             curr = curr.Parent;
-                            fileEight--;
-                            fileNine++;
+                            depth--;
+                            siblingIndex++;
                             //if a sibling exists, go to it, and search it
-                            if (curr.GetChild(fileEight + "" + fileNine) != null)
+                            if (curr.GetChild(depth + "" + siblingIndex) != null)
                             {
-                                curr = curr.GetChild(fileEight + "" + fileNine);
-                                fileEight++;
+                                curr = curr.GetChild(depth + "" + siblingIndex);
+                                depth++;
                                 if (curr.iNode != null && curr.iNode.name == remove.name && curr.iNode.extension == remove.extension)
                                 {
                                     //clear out the data
@@ -600,12 +600,12 @@ namespace CS471Proj2
                     curr = c;
                     while (curr != null)
                     {
-                        if (curr.GetChild(fileEight + "" + fileNine) != null)
+                        if (curr.GetChild(depth + "" + siblingIndex) != null)
                         {
                             //go to the child node if it exists
-                            curr = curr.GetChild(fileEight + "" + fileNine);
-                            fileEight++;
-                            fileNine++;
+                            curr = curr.GetChild(depth + "" + siblingIndex);
+                            depth++;
+                            siblingIndex++;
                             //removing data if the file is found
                             if (curr.iNode != null && curr.iNode.name == remove.name && curr.iNode.extension == remove.extension)
                             {
@@ -619,16 +619,16 @@ namespace CS471Proj2
                         else
                         {
                             //go to the parent node if there is no child
-                            fileNine = int.Parse(curr.ID);
-                            fileNine %= 10;
+                            siblingIndex = int.Parse(curr.ID);
+                            siblingIndex %= 10;
                             curr = curr.Parent;
-                            fileEight--;
-                            fileNine++;
+                            depth--;
+                            siblingIndex++;
                             //if a sibling exists, go to it, and search it
-                            if (curr.GetChild(fileEight + "" + fileNine) != null)
+                            if (curr.GetChild(depth + "" + siblingIndex) != null)
                             {
-                                curr = curr.GetChild(fileEight + "" + fileNine);
-                                fileEight++;
+                                curr = curr.GetChild(depth + "" + siblingIndex);
+                                depth++;
                                 if (curr.iNode != null && curr.iNode.name == remove.name && curr.iNode.extension == remove.extension)
                                 {
                                     //clear out the data
