@@ -47,18 +47,16 @@ namespace CS471Proj2
             b = new TreeNode("10");
             c = new TreeNode("10");
 
-            // All 15 slots start filled. Here i + ii.ToString() is string concatenation, so the
-            // IDs are "20" to "24", as in blocks b and c. The first digit is the depth and the
-            // second is the sibling index, and the walks rely on both.
-            int i = 2;
+            // All 15 slots start filled. The IDs are "20" to "24" in every block. The first digit
+            // is the depth and the second is the sibling index, and the walks rely on both.
             //create all the nodes in block a
             for (int ii = 0; ii < 5; ii++)
             {
-                TreeNode tempNode = new TreeNode(i + ii.ToString());
+                TreeNode tempNode = new TreeNode("2" + ii.ToString());
                 tempNode.iNode = new File();
                 // The first letter of data names the block, e.g. "a20". Removal reads data[0] to
                 // pick which tree to search.
-                tempNode.iNode.data = "a" + i + ii.ToString();
+                tempNode.iNode.data = "a2" + ii.ToString();
                 tempNode.iNode.name = "tempnameA" + ii;
                 tempNode.iNode.extension = "exe";
                 a.Add(tempNode);
